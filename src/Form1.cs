@@ -96,15 +96,15 @@ namespace RiverRaidDesigner
             // above it get negative Y.
             yOffset = this.Height;
 
-            fuelImage = Image.FromFile("RiverRaid\\fuel.png");
-            shipImage = Image.FromFile("RiverRaid\\ship.png");
-            heliImage = Image.FromFile("RiverRaid\\heli.png");
-            houseImage = Image.FromFile("RiverRaid\\house.png");
-            treeImage = Image.FromFile("RiverRaid\\tree.png");
-            bridgeImage = Image.FromFile("RiverRaid\\bridge.png");
-            jetImage = Image.FromFile("RiverRaid\\jet.png");
-            roadImage = Image.FromFile("RiverRaid\\road.png");
-            raiderImage = Image.FromFile("RiverRaid\\raider.png");
+            fuelImage = Image.FromFile("RiverRaid/fuel.png");
+            shipImage = Image.FromFile("RiverRaid/ship.png");
+            heliImage = Image.FromFile("RiverRaid/heli.png");
+            houseImage = Image.FromFile("RiverRaid/house.png");
+            treeImage = Image.FromFile("RiverRaid/tree.png");
+            bridgeImage = Image.FromFile("RiverRaid/bridge.png");
+            jetImage = Image.FromFile("RiverRaid/jet.png");
+            roadImage = Image.FromFile("RiverRaid/road.png");
+            raiderImage = Image.FromFile("RiverRaid/raider.png");
             bridgeW = bridgeImage.Width * imageScale;
             // The bridge is centered on the form. Its left edge sits half the scaled bridge width
             // left of center; for a 400 px image at 0.40 scale on a 1280 wide form that is 640 -
@@ -588,6 +588,9 @@ namespace RiverRaidDesigner
                 sw.Close();
                 return;
             }
+
+            // The file holds the whole outer list, its first point included.
+            this.outerWalls.Clear();
 
             // Each section is read until its marker line, so a file that ends before "~outer" or
             // "~entities" makes ReadLine return null, and Trim then throws.
