@@ -87,6 +87,7 @@ namespace RiverRaidDesigner
             // toolStripContainer1.TopToolStripPanel
             // 
             this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.toolStrip1);
+            this.toolStripContainer1.TopToolStripPanel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripContainer1_KeyDown);
             this.toolStripContainer1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripContainer1_KeyDown);
             this.toolStripContainer1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripContainer1_KeyPress);
             this.toolStripContainer1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripContainer1_KeyUp);

@@ -111,6 +111,23 @@ public class EditorTests
     }
 
     [Fact]
+    public void KeysOnTheToolStripPanelThatTakesTheFocusUnderMonoScrollAndPickItems()
+    {
+        using (var form = new Form1())
+        {
+            ToolStripPanel panel = Field<ToolStripContainer>(form, "toolStripContainer1").TopToolStripPanel;
+            MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", Private);
+            int yOffset = Field<int>(form, "yOffset");
+
+            onKeyDown.Invoke(panel, new object[] { new KeyEventArgs(Keys.W) });
+            onKeyDown.Invoke(panel, new object[] { new KeyEventArgs(Keys.F2) });
+
+            Assert.Equal(yOffset - 8, Field<int>(form, "yOffset"));
+            Assert.True(Field<ToolStripButton>(form, "btnShip").Checked);
+        }
+    }
+
+    [Fact]
     public void PickedItemIsPlacedWithSignedOffsetAndFlipAndRightClickRemovesIt()
     {
         using (var form = new Form1())
