@@ -50,6 +50,7 @@ namespace RiverRaidDesigner
         }
 
         private Pen gridPen;
+        private Pen crosshairPen = new Pen(Color.Red, 3);
         private bool _flipDirection;
         private bool flipDirection
         {
@@ -406,6 +407,8 @@ namespace RiverRaidDesigner
                     img.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 }
                 g.DrawImage(img, this.Width / 2 - item.position.X, item.position.Y + yOffset, img.Width * imageScale, img.Height * imageScale);
+                if (item.flipDirection)
+                    img.Dispose();
             }
             #endregion
 
@@ -433,6 +436,9 @@ namespace RiverRaidDesigner
                 }
 
                 g.DrawImage(img, new Rectangle(mousePos.X, mousePos.Y, (int)(img.Width * imageScale), (int)(img.Height * imageScale)), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, attributes);
+                if (this.flipDirection)
+                    img.Dispose();
+                attributes.Dispose();
             }
             #endregion
 
@@ -466,17 +472,17 @@ namespace RiverRaidDesigner
             #region Draw Currsor Crosshair
             g.DrawLine(Pens.Thistle, mousePos.X, 0, mousePos.X, this.Height);
             g.DrawLine(Pens.Thistle, this.Width - mousePos.X, 0, this.Width - mousePos.X, this.Height);
-            g.DrawLine((new Pen(Color.Red, 3)), mousePos.X - 5, mousePos.Y, mousePos.X + 5, mousePos.Y);
-            g.DrawLine((new Pen(Color.Red, 3)), mousePos.X, mousePos.Y - 5, mousePos.X, mousePos.Y + 5);
+            g.DrawLine(crosshairPen, mousePos.X - 5, mousePos.Y, mousePos.X + 5, mousePos.Y);
+            g.DrawLine(crosshairPen, mousePos.X, mousePos.Y - 5, mousePos.X, mousePos.Y + 5);
 
-            g.DrawLine((new Pen(Color.Red, 1)), 0, mousePos.Y - 5, this.Width, mousePos.Y - 5);
+            g.DrawLine(Pens.Red, 0, mousePos.Y - 5, this.Width, mousePos.Y - 5);
 #endregion
 
             #region Draw level border lines, 640 from center
             // These lines mark a 1280 px level width centered on the form, which is 640 each side
             // of the center.
-            g.DrawLine(new Pen(Color.Black, 1), (this.Width - 1280) / 2, 0, (this.Width - 1280) / 2, this.Height);
-            g.DrawLine(new Pen(Color.Black, 1), (this.Width - 1280) / 2 + 1280, 0, (this.Width - 1280) / 2 + 1280, this.Height);
+            g.DrawLine(Pens.Black, (this.Width - 1280) / 2, 0, (this.Width - 1280) / 2, this.Height);
+            g.DrawLine(Pens.Black, (this.Width - 1280) / 2 + 1280, 0, (this.Width - 1280) / 2 + 1280, this.Height);
             #endregion
             g.Flush();
         }
