@@ -536,30 +536,31 @@ namespace RiverRaidDesigner
         {
             if (saveFileDialog1.ShowDialog() != DialogResult.OK)
                 return;
-            StreamWriter sw = new StreamWriter(saveFileDialog1.FileName);
-
-            // The "~2" line marks the format version. Without it, LoadMap reads the file as
-            // version 1 and converts the coordinates.
-            sw.WriteLine("~2"); //version
-            sw.WriteLine("~inner"); //inner
-            foreach (Point p in this.innerWalls)
-                sw.WriteLine(p.X + "," + p.Y);
-
-            sw.WriteLine("~outer"); //outer
-            foreach (Point p in this.outerWalls)
-                sw.WriteLine(p.X + "," + p.Y);
-
-            sw.WriteLine("~entities");
-            foreach (var item in this.items)
+            using (StreamWriter sw = new StreamWriter(saveFileDialog1.FileName))
             {
-                sw.WriteLine(item.position.X + "," + item.position.Y); // item position data
-                sw.WriteLine(item.flipDirection); // item direc
-                // The type is written as a single character. LoadMap reads back only the first
-                // character of the line.
-                sw.WriteLine((char)item.itemType); // item type
-            }
+                // The "~2" line marks the format version. Without it, LoadMap reads the file as
+                // version 1 and converts the coordinates.
+                sw.WriteLine("~2"); //version
+                sw.WriteLine("~inner"); //inner
+                foreach (Point p in this.innerWalls)
+                    sw.WriteLine(p.X + "," + p.Y);
 
-            sw.Close();
+                sw.WriteLine("~outer"); //outer
+                foreach (Point p in this.outerWalls)
+                    sw.WriteLine(p.X + "," + p.Y);
+
+                sw.WriteLine("~entities");
+                foreach (var item in this.items)
+                {
+                    sw.WriteLine(item.position.X + "," + item.position.Y); // item position data
+                    sw.WriteLine(item.flipDirection); // item direc
+                    // The type is written as a single character. LoadMap reads back only the first
+                    // character of the line.
+                    sw.WriteLine((char)item.itemType); // item type
+                }
+
+                sw.Close();
+            }
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)
@@ -578,64 +579,75 @@ namespace RiverRaidDesigner
             // load leaves an empty level with only the default outer wall.
             Reset();
 
-            StreamReader sw = new StreamReader(mapFileName);
-            string str = sw.ReadLine();
-            // Files without the "~2" header are read as version 1. The first line then has to be
-            // "~inner" itself.
-            if (str.Trim() == "~2")
-            {//new file format version 2!
-                str = sw.ReadLine();
-                version = 2;
-            }
-
-            if (str != "~inner")  //inner
+            using (StreamReader sw = new StreamReader(mapFileName))
             {
-                MessageBox.Show("File is damaged");
-                sw.Close();
-                return;
-            }
+                try
+                {
+                    string str = sw.ReadLine();
+                    // Files without the "~2" header are read as version 1. The first line then has to be
+                    // "~inner" itself.
+                    if (str.Trim() == "~2")
+                    {//new file format version 2!
+                        str = sw.ReadLine();
+                        version = 2;
+                    }
 
-            // The file holds the whole outer list, its first point included.
-            this.outerWalls.Clear();
+                    if (str != "~inner")  //inner
+                    {
+                        MessageBox.Show("File is damaged");
+                        sw.Close();
+                        return;
+                    }
 
-            // Each section is read until its marker line, so a file that ends before "~outer" or
-            // "~entities" makes ReadLine return null, and Trim then throws.
-            while ((str = sw.ReadLine().Trim()) != "~outer")
-            {
-                Microsoft.Xna.Framework.Point p = GeometryHelper.String2Point(str);
-                this.innerWalls.Add(new Point(p.X, p.Y));
-            }
+                    // The file holds the whole outer list, its first point included.
+                    this.outerWalls.Clear();
 
-            while ((str = sw.ReadLine().Trim()) != "~entities")
-            {
-                Microsoft.Xna.Framework.Point p = GeometryHelper.String2Point(str);
+                    // Each section is read until its marker line, so a file that ends before "~outer" or
+                    // "~entities" makes ReadLine return null, Trim then throws, and the file is reported as damaged.
+                    while ((str = sw.ReadLine().Trim()) != "~outer")
+                    {
+                        Microsoft.Xna.Framework.Point p = GeometryHelper.String2Point(str);
+                        this.innerWalls.Add(new Point(p.X, p.Y));
+                    }
 
-                if (version == 2)
-                    this.outerWalls.Add(new Point(p.X, p.Y));
-                if (version == 1)
-                    this.outerWalls.Add(new Point(640 - Math.Abs(p.X), p.Y));
-            }
+                    while ((str = sw.ReadLine().Trim()) != "~entities")
+                    {
+                        Microsoft.Xna.Framework.Point p = GeometryHelper.String2Point(str);
 
-            while (!sw.EndOfStream)
-            {
-                Point p = new Point();
-                Microsoft.Xna.Framework.Point xp = GeometryHelper.String2Point(sw.ReadLine());
-                p.X = xp.X;
-                p.Y = xp.Y;
-                if (version == 1)
-                    p.X = 640 - p.X;
+                        if (version == 2)
+                            this.outerWalls.Add(new Point(p.X, p.Y));
+                        if (version == 1)
+                            this.outerWalls.Add(new Point(640 - Math.Abs(p.X), p.Y));
+                    }
+
+                    while (!sw.EndOfStream)
+                    {
+                        Point p = new Point();
+                        Microsoft.Xna.Framework.Point xp = GeometryHelper.String2Point(sw.ReadLine());
+                        p.X = xp.X;
+                        p.Y = xp.Y;
+                        if (version == 1)
+                            p.X = 640 - p.X;
 
 
-                bool direction = bool.Parse(sw.ReadLine());
-                // The type is the first character of the line, matching the (char) cast used when
-                // saving. An empty line throws here.
-                Items type = ((Items)sw.ReadLine()[0]);
+                        bool direction = bool.Parse(sw.ReadLine());
+                        // The type is the first character of the line, matching the (char) cast used when
+                        // saving. An empty line throws here and is reported as damaged too.
+                        Items type = ((Items)sw.ReadLine()[0]);
                 
-                this.items.Add(new ItemWithPositionAndDirection(type, p, direction));
+                        this.items.Add(new ItemWithPositionAndDirection(type, p, direction));
 
+                    }
+
+                    sw.Close();
+                }
+                catch (Exception ex) when (ex is NullReferenceException || ex is ArgumentNullException || ex is FormatException || ex is IndexOutOfRangeException)
+                {
+                    // A file that ends early, or holds a line that does not parse, is damaged too.
+                    Reset();
+                    MessageBox.Show("File is damaged");
+                }
             }
-
-            sw.Close();
         }
 
         private void toolStripButton12_Click(object sender, EventArgs e)

@@ -209,7 +209,7 @@ public class EditorTests
     }
 
     [Fact]
-    public void VersionOneFileIsConvertedAndFileWithoutInnerIsRefused()
+    public void VersionOneFileIsConvertedAndDamagedFilesAreRefused()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".rrx");
         using (var form = new Form1())
@@ -221,11 +221,22 @@ public class EditorTests
             Assert.Equal(new[] { new Point(140, 0), new Point(240, -300) }, Field<List<Point>>(form, "outerWalls"));
             Assert.Equal(new[] { "Ship " + new Point(40, -50) + " True" }, Describe(Field<List<ItemWithPositionAndDirection>>(form, "items")));
 
-            File.WriteAllLines(path, new[] { "~2", "~outer", "300,-100", "~entities" });
-            Assert.Equal(1, Answer(() => Call(form, "LoadMap", path))); // "File is damaged"
-            Assert.Equal(new[] { new Point(80, 0) }, Field<List<Point>>(form, "outerWalls"));
-            Assert.Empty(Field<List<Point>>(form, "innerWalls"));
-            Assert.Empty(Field<List<ItemWithPositionAndDirection>>(form, "items"));
+            // No "~inner", empty, ending before "~outer", a direction that is not a bool, an empty type.
+            foreach (string[] damaged in new[]
+            {
+                new[] { "~2", "~outer", "300,-100", "~entities" },
+                new string[0],
+                new[] { "~2", "~inner", "50,-100" },
+                new[] { "~2", "~inner", "~outer", "300,-100", "~entities", "10,-10", "yes", "A" },
+                new[] { "~2", "~inner", "~outer", "300,-100", "~entities", "10,-10", "True", "" },
+            })
+            {
+                File.WriteAllLines(path, damaged);
+                Assert.Equal(1, Answer(() => Call(form, "LoadMap", path))); // "File is damaged"
+                Assert.Equal(new[] { new Point(80, 0) }, Field<List<Point>>(form, "outerWalls"));
+                Assert.Empty(Field<List<Point>>(form, "innerWalls"));
+                Assert.Empty(Field<List<ItemWithPositionAndDirection>>(form, "items"));
+            }
         }
         File.Delete(path);
     }
