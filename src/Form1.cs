@@ -201,7 +201,7 @@ namespace RiverRaidDesigner
 
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)
         {
-            mousePos = spanMouse(e.Location);
+            mousePos = snapMouse(e.Location);
 
             if (e.Button == MouseButtons.Left)
             {
@@ -491,12 +491,12 @@ namespace RiverRaidDesigner
         #region Helper Methods
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
-            mousePos = spanMouse(e.Location);
+            mousePos = snapMouse(e.Location);
             this.lblMousePos.Text = "MOUSE: " + e.Location.X + "," + e.Location.Y + " CROSSHAIR: " + mousePos.X + "," + mousePos.Y;
             this.Render();
         }
 
-        private Point spanMouse(Point m)
+        private Point snapMouse(Point m)
         {
             // Integer division floors the cursor to the grid. With gridSize 10, a position of
             // (137, 58) becomes (130, 50).
