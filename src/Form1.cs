@@ -225,8 +225,8 @@ namespace RiverRaidDesigner
                 {
                     // Items keep a signed offset from the center, unlike walls, because an item
                     // sits on only one side. Painting turns it back with Width/2 - X.
-                    Point itemPostionOnScreen = new Point(this.Width / 2 - mousePos.X, mousePos.Y - yOffset);
-                    items.Add(new ItemWithPositionAndDirection(selectedItem, itemPostionOnScreen, flipDirection));
+                    Point itemPosition = new Point(this.Width / 2 - mousePos.X, mousePos.Y - yOffset);
+                    items.Add(new ItemWithPositionAndDirection(selectedItem, itemPosition, flipDirection));
                 }
             }
             else if (e.Button == MouseButtons.Right)
