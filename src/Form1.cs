@@ -256,9 +256,8 @@ namespace RiverRaidDesigner
                         // scaled image size. It uses e.Location, not the snapped mousePos, so
                         // removal follows the real cursor.
                         Microsoft.Xna.Framework.Rectangle itemBounds = new Microsoft.Xna.Framework.Rectangle(this.Width/2 - items[i].position.X, items[i].position.Y + yOffset, (int)(img.Width * imageScale), (int)(img.Height * imageScale));
-                        Point clickPoint = e.Location;
 
-                        if (itemBounds.Contains(clickPoint.X, e.Location.Y))
+                        if (itemBounds.Contains(e.Location.X, e.Location.Y))
                         {//This item was clicked remove it.
                             // Only the first item found under the cursor is removed. The loop
                             // stops because RemoveAt shifts the later indices.
