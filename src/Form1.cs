@@ -578,23 +578,23 @@ namespace RiverRaidDesigner
             // load leaves an empty level with only the default outer wall.
             Reset();
 
-            using (StreamReader sw = new StreamReader(mapFileName))
+            using (StreamReader sr = new StreamReader(mapFileName))
             {
                 try
                 {
-                    string str = sw.ReadLine();
+                    string str = sr.ReadLine();
                     // Files without the "~2" header are read as version 1. The first line then has to be
                     // "~inner" itself.
                     if (str.Trim() == "~2")
                     {//new file format version 2!
-                        str = sw.ReadLine();
+                        str = sr.ReadLine();
                         version = 2;
                     }
 
                     if (str != "~inner")  //inner
                     {
                         MessageBox.Show("File is damaged");
-                        sw.Close();
+                        sr.Close();
                         return;
                     }
 
@@ -603,13 +603,13 @@ namespace RiverRaidDesigner
 
                     // Each section is read until its marker line, so a file that ends before "~outer" or
                     // "~entities" makes ReadLine return null, Trim then throws, and the file is reported as damaged.
-                    while ((str = sw.ReadLine().Trim()) != "~outer")
+                    while ((str = sr.ReadLine().Trim()) != "~outer")
                     {
                         Microsoft.Xna.Framework.Point p = GeometryHelper.String2Point(str);
                         this.innerWalls.Add(new Point(p.X, p.Y));
                     }
 
-                    while ((str = sw.ReadLine().Trim()) != "~entities")
+                    while ((str = sr.ReadLine().Trim()) != "~entities")
                     {
                         Microsoft.Xna.Framework.Point p = GeometryHelper.String2Point(str);
 
@@ -619,26 +619,26 @@ namespace RiverRaidDesigner
                             this.outerWalls.Add(new Point(640 - Math.Abs(p.X), p.Y));
                     }
 
-                    while (!sw.EndOfStream)
+                    while (!sr.EndOfStream)
                     {
                         Point p = new Point();
-                        Microsoft.Xna.Framework.Point xp = GeometryHelper.String2Point(sw.ReadLine());
+                        Microsoft.Xna.Framework.Point xp = GeometryHelper.String2Point(sr.ReadLine());
                         p.X = xp.X;
                         p.Y = xp.Y;
                         if (version == 1)
                             p.X = 640 - p.X;
 
 
-                        bool direction = bool.Parse(sw.ReadLine());
+                        bool direction = bool.Parse(sr.ReadLine());
                         // The type is the first character of the line, matching the (char) cast used when
                         // saving. An empty line throws here and is reported as damaged too.
-                        Items type = ((Items)sw.ReadLine()[0]);
+                        Items type = (Items)sr.ReadLine()[0];
                 
                         this.items.Add(new ItemWithPositionAndDirection(type, p, direction));
 
                     }
 
-                    sw.Close();
+                    sr.Close();
                 }
                 catch (Exception ex) when (ex is NullReferenceException || ex is ArgumentNullException || ex is FormatException || ex is IndexOutOfRangeException)
                 {
